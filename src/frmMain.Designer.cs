@@ -201,6 +201,7 @@ namespace The_Restart_Manager
             // 
             // timerUpdates
             // 
+            this.timerUpdates.Enabled = true;
             this.timerUpdates.Interval = 3600000;
             this.timerUpdates.SynchronizingObject = this;
             this.timerUpdates.Elapsed += new System.Timers.ElapsedEventHandler(this.timerUpdates_Elapsed);
