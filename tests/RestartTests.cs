@@ -9,19 +9,20 @@ namespace The_Restart_Manager.Tests
     public class RestartTests
     {
         /// <summary>
-        /// The shipped settings with these changes, not too near a minute's end, as the times are
-        /// whole minutes.
+        /// The shipped settings with this schedule.
         /// </summary>
-        static DateTime Schedule(int autoRestart, string duration, string day, DateTime time)
+        static void Schedule(int autoRestart, string duration, string day, DateTime time)
         {
             RunningProgram.ImportSettings();
             Registry.SetValue(RunningProgram.UserKey, "AutoRestart", autoRestart);
             Registry.SetValue(RunningProgram.UserKey, "RestartDuration", duration);
             Registry.SetValue(RunningProgram.UserKey, "RestartDay", day);
             Registry.SetValue(RunningProgram.UserKey, "RestartTime", time.ToString("HH:mm"));
-            return time;
         }
 
+        /// <summary>
+        /// Now, with some seconds left in the minute: the restart time is a whole minute.
+        /// </summary>
         static DateTime NotNearAMinuteEnd()
         {
             while (DateTime.Now.Second >= 50)
