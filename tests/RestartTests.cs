@@ -58,6 +58,9 @@ namespace The_Restart_Manager.Tests
         [Fact]
         public void Timer_warns_five_minutes_before_the_restart()
         {
+            // The restart time is read as today's, so one after midnight is not warned of the day before.
+            while (DateTime.Now.AddMinutes(7).Date != DateTime.Today)
+                Thread.Sleep(1000);
             DateTime now = NotNearAMinuteEnd();
             Schedule(1, "D", now.DayOfWeek.ToString(), now.AddMinutes(6));
             using (var program = new RunningProgram())
