@@ -34,6 +34,8 @@ namespace The_Restart_Manager
         public string restart_duration;
         public DateTime restart_time;
         public string restart_day_of_week;
+        // The minute of the last restart warning, so that each warning is given once.
+        public string warned_time;
         /// <summary>
         /// Opened writable because Save writes to it. If the key does not exist this is null, and
         /// every use throws.
@@ -402,19 +404,19 @@ namespace The_Restart_Manager
             {
                 return;
             }
-            // restart_time carries the date it was read on, so this difference grows across days
-            // until settings are read again.
-            TimeSpan time_diff = restart_time - DateTime.Now;
+            // The warning is due when five minutes from now is the restart time on a restart day.
+            // restart_time carries the date it was read on, so only its time and the weekday count.
+            DateTime warning_time = DateTime.Now.AddMinutes(5);
             string settings = null;
             settings = "AutoRestart: " + TRM_registry_current_user.GetValue("AutoRestart").ToString() + Environment.NewLine;
             settings = settings + "RestartDuration: " + TRM_registry_current_user.GetValue("RestartDuration").ToString() + Environment.NewLine;
             settings = settings + "RestartDay: " + TRM_registry_current_user.GetValue("RestartDay").ToString() + Environment.NewLine;
             settings = settings + "RestartTime: " + TRM_registry_current_user.GetValue("RestartTime").ToString() + Environment.NewLine;
-            // Compares only the minutes component. For example, a restart at 03:30 and a current
-            // time of 03:24:30 give 00:05:30, so this matches. With the 1-second timer it stays
-            // true for many ticks in a row.
-            if (time_diff.Minutes == 5)
+            // Compared to the minute, as the restart checks below do: a restart at 03:30 matches
+            // from 03:25:00 to 03:25:59, and warned_time keeps the warning to the first tick.
+            if (warning_time.ToShortTimeString() == restart_time.ToShortTimeString() && (restart_duration == "D" || warning_time.DayOfWeek.ToString() == restart_day_of_week) && warned_time != warning_time.ToString("g"))
             {
+                warned_time = warning_time.ToString("g");
                 // 6000 * 10 = 60000 ms balloon timeout.
                 notifyMain.ShowBalloonTip(6000 * 10, "The Restart Manager", "Your PC will restart shortly..",ToolTipIcon.Warning);
                 event_log.create_event("[Your PC will restart shortly] notification was shown to user with the following setting:" + Environment.NewLine + Environment.NewLine + settings, EventLogEntryType.Information, 1000);

@@ -55,17 +55,18 @@ namespace The_Restart_Manager.Tests
             }
         }
 
-        [Fact]
-        public void Timer_warns_five_minutes_before_the_restart()
+        [Theory]
+        [InlineData(5, "D", 0, true)]
+        [InlineData(66, "D", 0, false)]
+        [InlineData(5, "S", 1, false)]
+        public void Timer_warns_once_five_minutes_before_the_restart_on_a_restart_day(int minutesAhead, string duration, int daysAhead, bool warns)
         {
-            // The restart time is read as today's, so one after midnight is not warned of the day before.
-            while (DateTime.Now.AddMinutes(7).Date != DateTime.Today)
-                Thread.Sleep(1000);
-            DateTime now = NotNearAMinuteEnd();
-            Schedule(1, "D", now.DayOfWeek.ToString(), now.AddMinutes(6));
+            DateTime restart = NotNearAMinuteEnd().AddMinutes(minutesAhead);
+            Schedule(1, duration, restart.AddDays(daysAhead).DayOfWeek.ToString(), restart);
             using (var program = new RunningProgram())
             {
-                Assert.True(RunningProgram.WaitFor(() => RunningProgram.Logged().Any(entry => entry.Contains("[Your PC will restart shortly] notification was shown"))));
+                Thread.Sleep(3000);
+                Assert.Equal(warns ? 1 : 0, RunningProgram.Logged().Count(entry => entry.Contains("[Your PC will restart shortly] notification was shown")));
                 Assert.Empty(RunningProgram.ExitWindowsCalls());
             }
         }
