@@ -174,11 +174,17 @@ namespace The_Restart_Manager
                         }
                     }
                 }
-                xml_reader.Close();
             }
             catch (Exception ex)
             {
                 event_log.create_event("Problem while checking for updates." + Environment.NewLine + Environment.NewLine + ex.Message + Environment.NewLine + Environment.NewLine + ex.Data + Environment.NewLine + Environment.NewLine + ex.StackTrace + Environment.NewLine + Environment.NewLine + ex.InnerException, EventLogEntryType.Error, 9999);
+            }
+            finally
+            {
+                if (xml_reader != null)
+                {
+                    xml_reader.Close();
+                }
             }
             this.Cursor = Cursors.Default;
         }
