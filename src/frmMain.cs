@@ -73,6 +73,8 @@ namespace The_Restart_Manager
 
         [DllImport("kernel32.dll", ExactSpelling = true)]
         internal static extern IntPtr GetCurrentProcess();
+        [DllImport("kernel32.dll", ExactSpelling = true, SetLastError = true)]
+        internal static extern bool CloseHandle(IntPtr h);
         [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
         internal static extern bool OpenProcessToken(IntPtr h, int acc, ref IntPtr phtok);
         [DllImport("advapi32.dll", SetLastError = true)]
@@ -210,6 +212,7 @@ namespace The_Restart_Manager
             // With EWX_REBOOT | EWX_FORCE (0x2 | 0x4 = 0x6), the system restarts without waiting
             // for applications to close.
             ExitWindowsEx(flag, 0);
+            CloseHandle(htok);
         }
 
         private void get_registry_info()

@@ -1,5 +1,5 @@
 /* Stand-in for the Windows API calls of The Restart Manager (wininet InternetGetConnectedState;
- * kernel32 GetCurrentProcess; advapi32 OpenProcessToken, LookupPrivilegeValue,
+ * kernel32 GetCurrentProcess, CloseHandle; advapi32 OpenProcessToken, LookupPrivilegeValue,
  * AdjustTokenPrivileges; user32 ExitWindowsEx), which don't exist off Windows. Built once for each
  * library name (libwininet.so, libkernel32.so, libadvapi32.so, libuser32.so) so that Mono finds it
  * for each DllImport. It reports a LAN connection and lets the privilege calls succeed. A reboot
@@ -34,6 +34,11 @@ int InternetGetConnectedState(int32_t *flags, int32_t reserved)
 void *GetCurrentProcess(void)
 {
     return (void *)-1;
+}
+
+int CloseHandle(void *handle)
+{
+    return 1;
 }
 
 int OpenProcessToken(void *process, int32_t access, void **token)
