@@ -52,7 +52,7 @@ namespace The_Restart_Manager.Tests
                 Assert.True(program.Answer("Save", DialogResult.OK));
                 Assert.Equal(new object[] { 1, "S", "Monday", "04:15" }, new[] { "AutoRestart", "RestartDuration", "RestartDay", "RestartTime" }.Select(name => Registry.GetValue(RunningProgram.UserKey, name, null)));
                 Assert.Contains(RunningProgram.Logged(), entry => entry.Contains("Restart options were changed") && entry.Contains("Every Monday") && entry.Contains("Restart Time: 04:15"));
-                Assert.Equal("04:15", program.Do(() => program.Form.restart_time).ToString("HH:mm"));
+                Assert.True(RunningProgram.WaitFor(() => program.Do(() => program.Form.restart_time).ToString("HH:mm") == "04:15"));
 
                 Assert.False(program.Do(() =>
                 {
@@ -62,7 +62,7 @@ namespace The_Restart_Manager.Tests
                 program.Click("toolSave");
                 Assert.True(program.Answer("Save", DialogResult.OK));
                 Assert.Equal(0, Registry.GetValue(RunningProgram.UserKey, "AutoRestart", null));
-                Assert.False(program.Do(() => program.Form.auto_restart));
+                Assert.True(RunningProgram.WaitFor(() => !program.Do(() => program.Form.auto_restart)));
             }
         }
 
