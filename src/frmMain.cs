@@ -242,7 +242,7 @@ namespace The_Restart_Manager
             // Timer.Interval rejects with an exception.
             timerUpdates.Interval = Convert.ToDouble(TRM_registry_current_user.GetValue("UpdateInterval"));
             notifyMain.ContextMenuStrip = mnuMain;
-            notifyMain.BalloonTipIcon = ToolTipIcon.Info; ;
+            notifyMain.BalloonTipIcon = ToolTipIcon.Info;
             notifyMain.BalloonTipText = "The Restart Manager was started sucessfully.";
             notifyMain.BalloonTipTitle = "The Restart Manager";
             notifyMain.Icon = this.Icon;
@@ -287,7 +287,7 @@ namespace The_Restart_Manager
         {
             this.Cursor = Cursors.WaitCursor;
             // Update checks run only when InternetGetConnectedState reports a connection.
-            if (Convert.ToBoolean(InternetGetConnectedState(ref is_internet_connected, 0)))
+            if (InternetGetConnectedState(ref is_internet_connected, 0))
             {
                 check_new_version();
                 check_for_update();
@@ -574,7 +574,7 @@ namespace The_Restart_Manager
 
         private void timerUpdates_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (Convert.ToBoolean(InternetGetConnectedState(ref is_internet_connected, 0)))
+            if (InternetGetConnectedState(ref is_internet_connected, 0))
             {
                 check_new_version();
                 check_for_update();
