@@ -275,8 +275,7 @@ namespace The_Restart_Manager
             timeRestart.EditValue = restart_time;
             // Hidden so that the app starts in the tray only.
             this.Hide();
-            string settings = null;
-            settings = "AutoRestart: " + TRM_registry_current_user.GetValue("AutoRestart").ToString() + Environment.NewLine;
+            string settings = "AutoRestart: " + TRM_registry_current_user.GetValue("AutoRestart").ToString() + Environment.NewLine;
             settings = settings + "RestartDuration: " + TRM_registry_current_user.GetValue("RestartDuration").ToString() + Environment.NewLine;
             settings = settings + "RestartDay: " + TRM_registry_current_user.GetValue("RestartDay").ToString() + Environment.NewLine;
             settings = settings + "RestartTime: " + TRM_registry_current_user.GetValue("RestartTime").ToString() + Environment.NewLine;
@@ -326,8 +325,7 @@ namespace The_Restart_Manager
         }
         private void apply_and_write_change_event()
         {
-            string message = null;
-            message = "Restart options were changed. The new setting is:" + Environment.NewLine + Environment.NewLine;
+            string message = "Restart options were changed. The new setting is:" + Environment.NewLine + Environment.NewLine;
             // The checkbox is inverted here too: unchecked stores AutoRestart = 1 and checked
             // stores 0.
             if (!chkAutoRestart.Checked)
@@ -416,8 +414,7 @@ namespace The_Restart_Manager
             // The warning is due when five minutes from now is the restart time on a restart day.
             // restart_time carries the date it was read on, so only its time and the weekday count.
             DateTime warning_time = DateTime.Now.AddMinutes(5);
-            string settings = null;
-            settings = "AutoRestart: " + TRM_registry_current_user.GetValue("AutoRestart").ToString() + Environment.NewLine;
+            string settings = "AutoRestart: " + TRM_registry_current_user.GetValue("AutoRestart").ToString() + Environment.NewLine;
             settings = settings + "RestartDuration: " + TRM_registry_current_user.GetValue("RestartDuration").ToString() + Environment.NewLine;
             settings = settings + "RestartDay: " + TRM_registry_current_user.GetValue("RestartDay").ToString() + Environment.NewLine;
             settings = settings + "RestartTime: " + TRM_registry_current_user.GetValue("RestartTime").ToString() + Environment.NewLine;
